@@ -24,6 +24,7 @@ namespace ServiceHelper
             TarEntry tarEntry = TarEntry.CreateEntryFromFile(fileName);
             GZipOutputStream gzoStream = new GZipOutputStream(output);
             gzoStream.SetLevel(9);
+            gzoStream.IsStreamOwner = false;
 
             TarOutputStream tarOutputStream = new TarOutputStream(gzoStream);
             tarOutputStream.PutNextEntry(tarEntry);
@@ -33,6 +34,7 @@ namespace ServiceHelper
             }
             tarOutputStream.CloseEntry();
             tarOutputStream.Dispose();
+            output.Position = 0;
             return 0;
         }
 

@@ -108,6 +108,8 @@ namespace ServiceHelper
         private void btnOK_Click(object sender, EventArgs e)
         {
             var hasItemChecked = false;
+            this.selectedVersion = "0.0.0.0";
+            this.selectedNum = "0";
             foreach (var item in xtraScrollContent.Controls)
             {
                 if (item is UCVersionInfo && ((item as UCVersionInfo).Checked))
@@ -141,7 +143,7 @@ namespace ServiceHelper
             {
                 if (item is UCVersionInfo)
                 {
-                    if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentVersion.IsNewVersion(this.selectedVersion) == false)
+                    if (this.selectedVersion.IsNewVersion((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.CurrentVersion))
                     {
                         if ((item as UCVersionInfo).CurrentVersionInfo.UpdateInfo.RemindStrings.Count > 0)
                         {
