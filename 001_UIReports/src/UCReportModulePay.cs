@@ -686,8 +686,7 @@ namespace UI.Reports
                                                     {
                                                         row["WorkCode"] = wc.WorkCode;
                                                         var item = wcsList.Find(w => w.wc_code == wc.WorkCode);
-                                                        if (item != null)
-                                                            row["WorkCodeName"] = item.wc_name;
+                                                        row["WorkCodeName"] = item != null ? item.wc_name : string.Empty;
                                                         row["Date"] = wc.Date;
                                                         row["DateString"] = GetDateString(wc.Date);
                                                         // A missing rounded time is stored as today's date
