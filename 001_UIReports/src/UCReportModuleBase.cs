@@ -853,6 +853,7 @@ namespace UI.Reports
             {
                 ceBll.CreateEntity(form.Entity);
                 DQuickCards.Add(form.Entity.ToQuickCard());
+                DQuickCards[DQuickCards.Count - 1].LeftTopExIconVisiblity &= updateRight;
                 ucReportCards1.BindSource = DQuickCards.ToArray();
             }
         }
@@ -1220,7 +1221,7 @@ namespace UI.Reports
                 entCard.LeftTopActiveImage = newCard.LeftTopActiveImage;
                 entCard.LeftTopExActiveImage = newCard.LeftTopExActiveImage;
                 entCard.LeftTopExIconToolTip = newCard.LeftTopExIconToolTip;
-                entCard.LeftTopExIconVisiblity = newCard.LeftTopExIconVisiblity;
+                entCard.LeftTopExIconVisiblity = newCard.LeftTopExIconVisiblity && updateRight;
                 entCard.LeftTopExNormalImage = newCard.LeftTopExNormalImage;
                 entCard.LeftTopIconToolTip = newCard.LeftTopIconToolTip;
                 entCard.LeftTopIconVisiblity = newCard.LeftTopIconVisiblity;
