@@ -1345,6 +1345,7 @@ namespace UI.Reports
                             // saving.
                             MemoryStream ms = new MemoryStream();
                             report.ExportToXlsx(ms, frm.ExportOptions);
+                            ms.Position = 0;
                             using (Workbook workbook = new Workbook())
                             {
                                 workbook.LoadFromStream(ms);
@@ -1416,6 +1417,7 @@ namespace UI.Reports
                         {
                             MemoryStream ms = new MemoryStream();
                             report.ExportToXlsx(ms, frm.ExportOptions);
+                            ms.Position = 0;
                             using (Workbook workbook = new Workbook())
                             {
                                 workbook.LoadFromStream(ms);

@@ -10,7 +10,14 @@ namespace Spire.Xls
     {
         IWorkbook book;
         string password;
-        public void LoadFromStream(Stream stream) { book = WorkbookFactory.Create(stream); }
+        // Reads the workbook's bytes from where the stream stands.
+        public void LoadFromStream(Stream stream)
+        {
+            var bytes = new MemoryStream();
+            stream.CopyTo(bytes);
+            bytes.Position = 0;
+            book = WorkbookFactory.Create(bytes);
+        }
         public void Protect(string password) { this.password = password; }
         public void SaveToFile(string fileName)
         {

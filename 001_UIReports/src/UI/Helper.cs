@@ -1,6 +1,7 @@
 // Helpers of the report module: quick cards from stored cards, the built-in templates, the
 // Excel 97 export and the export option dialogs; the culture of the report tools.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -9,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
+using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using ZKTimeNet.Entities.Report;
 using ZKTimeNet.ZKControl;
@@ -70,8 +72,8 @@ namespace UI.Reports.Helper
 
     public static class ExportBase
     {
-        // Writes the table, header row first, as an Excel 97 workbook. The open password is not
-        // applied: no served package can encrypt a workbook.
+        // Writes the table, header row first, as an Excel 97 workbook (lists as JSON text). The open
+        // password is not applied: no served package can encrypt a workbook.
         public static Tuple<bool, string> ExportExcelXls(DataTable table, string fileName, object options, string openPassword)
         {
             try
@@ -87,7 +89,7 @@ namespace UI.Reports.Helper
                     {
                         var v = table.Rows[r][i];
                         if (v is double || v is decimal || v is int || v is long || v is float || v is short) row.CreateCell(i).SetCellValue(Convert.ToDouble(v));
-                        else row.CreateCell(i).SetCellValue(Convert.ToString(v));
+                        else row.CreateCell(i).SetCellValue(v is IEnumerable && !(v is string) ? JsonConvert.SerializeObject(v) : Convert.ToString(v));
                     }
                 }
                 using (var fs = File.Create(fileName)) book.Write(fs);
