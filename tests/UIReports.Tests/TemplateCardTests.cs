@@ -10,6 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using UI.Reports;
 using Xunit;
@@ -56,6 +57,7 @@ namespace UIReports.Tests
         static CardEntity StoredCard(DateType type = (DateType)(-1)) { return new CardEntity { ID = 1, Title = "Net", DataSourceType = ReportDataSource.Pay_Report, RTemplateId = 1, DType = type, DateFrom = DateTime.Today, DateTo = DateTime.Today }; }
 
         List<RepTemplate> Listed { get { return (List<RepTemplate>)Find<GridControl>(module, "dGCFixedTemplates").DataSource; } }
+        object FocusedTemplate { get { return ((GridView)Find<GridControl>(module, "dGCFixedTemplates").MainView).GetFocusedRow(); } }
         static List<RepTemplate> Stored(ReportDataSource source = ReportDataSource.Pay_Report) { return new RepTemplateBLL().GetEntities(source); }
         static List<CardEntity> Cards { get { return new CardEntityBLL().GetListBySourceType(300, 399); } }
         UCReportCards CardPanel { get { return Find<UCReportCards>(module, "ucReportCards1"); } }
@@ -83,8 +85,19 @@ namespace UIReports.Tests
         {
             Open();
             Assert.Equal(new[] { "Pay Report Built-in", "Net pay Custom" }, Listed.Select(t => t.Name + " " + t.TemplateTypeDes));
+            // The second row focused, the new source's single row takes the focus.
+            Focus("dGCFixedTemplates", 1);
             Find<ComboBox>(module, "comDBSource1").SelectedIndex = 1;
             Assert.Equal(new[] { "Pay Configuration Built-in" }, Listed.Select(t => t.Name + " " + t.TemplateTypeDes));
+            Assert.Same(Listed[0], FocusedTemplate);
+            string title = null;
+            Push("btnDesignTemplate1", f => { title = f.Text; f.Close(); });
+            Assert.Equal("Pay Configuration", title);
+            // A reload (as after a save) focuses the first row too.
+            Find<ComboBox>(module, "comDBSource1").SelectedIndex = 0;
+            Focus("dGCFixedTemplates", 1);
+            Call(module, "OnRefreshGridViewLeft");
+            Assert.Same(Listed[0], FocusedTemplate);
         }
 
         [Fact]

@@ -28,11 +28,13 @@ namespace DevExpress.XtraGrid
             set
             {
                 dataSource = value;
+                grid.DataSource = null;
                 grid.Columns.Clear();
                 var view = MainView as GridView;
                 if (view != null) grid.Columns.AddRange(view.Columns.OrderBy(c => c.VisibleIndex).Select(c => c.Column).ToArray());
                 Source.DataSource = value;
                 Source.ResetBindings(false);
+                Source.Position = 0;
                 grid.DataSource = Source;
             }
         }
