@@ -34,11 +34,11 @@ namespace UIReports.Tests
 
         // Views a card (by default the Pay Report card) over the weekly pay of Ann and Bob and
         // hands its preview to the test.
-        static void Preview(Action<ReportPrintToolEx> test, CardEntity card = null, string variables = null)
+        static void Preview(Action<ReportPrintToolEx> test, CardEntity card = null, byte[] otherEarnings = null)
         {
             ModuleHost.WriteData(
                 new List<Employee> { new Employee { emp_pin = "1", emp_Name = "Ann" }, new Employee { emp_pin = "2", emp_Name = "Bob" } },
-                new List<PayrollRecord> { new PayrollRecord { ePin = "1", DateStart = Day, DateEnd = Day.AddDays(6), NetPay = 100, VariableData = variables }, new PayrollRecord { ePin = "2", DateStart = Day, DateEnd = Day.AddDays(6), NetPay = 200 } },
+                new List<PayrollRecord> { new PayrollRecord { ePin = "1", DateStart = Day, DateEnd = Day.AddDays(6), NetPay = 100, OtherEarnings = otherEarnings }, new PayrollRecord { ePin = "2", DateStart = Day, DateEnd = Day.AddDays(6), NetPay = 200 } },
                 new List<User> { new User { Name = "clerk", Rights = new List<string> { "Report_Payroll.View" } } },
                 new List<RepTemplate> { new RepTemplate { ID = 1, Name = "Pay lines", DataSourceType = ReportDataSource.Pay_Report_Dynamic, Template = Encoding.UTF8.GetBytes("<XtraReport DisplayName=\"Pay lines\" />") } },
                 new List<CardEntity> { card ?? new CardEntity { ID = 1, Title = "Pay Report", DataSourceType = ReportDataSource.Pay_Report, TemplateMode = TemplateMode.Dynamic2, DType = (DateType)(-1) } });
@@ -97,17 +97,22 @@ namespace UIReports.Tests
             });
         }
 
-        // A fixed template's lists (here the variables of a pay line) are written as JSON text.
+        // A fixed template's lists (here the other earnings of a pay line) are written as JSON
+        // text, by the Excel 97 and the Excel 2007 commands alike.
         [Fact]
         public void Excel97WritesListsAsText()
         {
             var card = new CardEntity { ID = 1, Title = "Pay lines", DataSourceType = ReportDataSource.Pay_Report_Dynamic, RTemplateId = 1, DType = (DateType)(-1) };
+            var earnings = "[{\"Name\":\"Tip\",\"Amount\":3.5}]";
             Preview(viewer =>
             {
-                var file = Path.Combine(ModuleHost.DataFolder, "lines.xls");
-                Assert.True(Export(viewer, "OnExportXlsItemClick", file, new List<string>(), 1));
-                Assert.Equal(new[] { "[{\"type\":null,\"name\":\"ctc\",\"paraName\":null,\"sign\":null,\"Text\":\"Cost To Company\",\"expression\":null}]", "[]" }, Cells(Sheet(file), "Variables"));
-            }, card, "[{\"name\":\"ctc\"}]");
+                foreach (var name in new[] { "lines.xls", "lines.xlsx" })
+                {
+                    var file = Path.Combine(ModuleHost.DataFolder, name);
+                    Assert.True(Export(viewer, name.EndsWith(".xls") ? "OnExportXlsItemClick" : "OnExportXlsxItemClick", file, new List<string>(), 1));
+                    Assert.Equal(new[] { earnings, "" }, Cells(Sheet(file), "OtherEarns"));
+                }
+            }, card, Encoding.UTF8.GetBytes(earnings));
         }
 
         [Fact]

@@ -22,6 +22,7 @@ using System.Xml;
 using System.Xml.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
+using Newtonsoft.Json;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
 
@@ -218,7 +219,7 @@ namespace DevExpress.XtraReports.UI
             return c;
         }
 
-        // Writes the DataMember table of the DataSource (a DataSet) as one sheet, header row first.
+        // Writes the DataMember table of the DataSource (a DataSet) as one sheet, header row first, lists as JSON text.
         public void ExportToXlsx(Stream stream, XlsxExportOptions options)
         {
             var table = ((DataSet)DataSource).Tables[DataMember];
@@ -233,7 +234,7 @@ namespace DevExpress.XtraReports.UI
                 {
                     var v = table.Rows[r][i];
                     if (v is double || v is decimal || v is int || v is long || v is float || v is short) row.CreateCell(i).SetCellValue(Convert.ToDouble(v));
-                    else row.CreateCell(i).SetCellValue(Convert.ToString(v));
+                    else row.CreateCell(i).SetCellValue(v is IEnumerable && !(v is string) ? JsonConvert.SerializeObject(v) : Convert.ToString(v));
                 }
             }
             book.Write(stream, true);
