@@ -187,11 +187,11 @@ namespace UI.Reports
                 dr["position_Name"] = emp == null || emp.position == null ? "" : emp.position.posi_name;
                 // The salary mode text is chosen from two resources: mode 0 uses "OperationMode1"
                 // and any other value uses "OperationMode2".
-                dr["SalaryMode"] = emp.emp_operationmode == 0 ? crm.GetString("OperationMode1") : crm.GetString("OperationMode2");
+                dr["SalaryMode"] = emp == null ? "" : emp.emp_operationmode == 0 ? crm.GetString("OperationMode1") : crm.GetString("OperationMode2");
                 
                 // A PayDetail already on the employee is used first. Only when it is missing is
                 // the data service queried, once per record.
-                var obj = (emp.PayDetail as PayDetail) ?? new PayDetailBLL().GetPayDetailByEmpPin(emp.emp_pin);
+                var obj = emp == null ? null : (emp.PayDetail as PayDetail) ?? new PayDetailBLL().GetPayDetailByEmpPin(emp.emp_pin);
 
                 dr["BankAccountNumber"] = obj== null ? "" : obj.bank_accounts;
                 dr["CTC"] = pr.BasicSalary;
@@ -386,12 +386,14 @@ namespace UI.Reports
                 long aaLong;
                 long bbLong;
 
-                if (long.TryParse(aa, out aaLong) && long.TryParse(bb, out bbLong))
+                bool aaIsLong = long.TryParse(aa, out aaLong), bbIsLong = long.TryParse(bb, out bbLong);
+                if (aaIsLong && bbIsLong)
                 {
                     return aaLong == bbLong ? 0 : aaLong > bbLong ? 1 : -1;
                 }
 
-                return String.Compare(aa, bb);
+                // Numeric pins come before the others, so the order stays consistent.
+                return aaIsLong != bbIsLong ? (aaIsLong ? -1 : 1) : String.Compare(aa, bb);
             });
 
             //创建eIndex映射

@@ -212,8 +212,6 @@ namespace UI.Reports
                 case StatisticItemEnum._EarlyTime_StatisticValue:
                     dealType = ReportDataDealType.EarlyTimeStatistic;
                     break;
-                case StatisticItemEnum._OverTimeNorm_StatisticValue:
-                case StatisticItemEnum._OverTimeNormOnTime_StatisticValue:
                 case StatisticItemEnum._LateTime_StatisticValue:
                     dealType = ReportDataDealType.LateTimeStatistic;
                     break;
@@ -223,6 +221,8 @@ namespace UI.Reports
                 case StatisticItemEnum._WorkDayDuration_StatisticValue:
                     dealType = ReportDataDealType.WorkDayDurationStatistic;
                     break;
+                case StatisticItemEnum._OverTimeNorm_StatisticValue:
+                case StatisticItemEnum._OverTimeNormOnTime_StatisticValue:
                 case StatisticItemEnum._WorkDuration_StatisticValue:
                 default:
                     dealType = ReportDataDealType.OverTimeNormalStatistic;
@@ -238,9 +238,10 @@ namespace UI.Reports
         private static double GetReportDateDealValue(ReportDataDealType type, TimeSpan timeValue, TimeUnitType? timeUnit)
         {
             ReportDataDealEntity entity = ReportDateDealTypeList.ContainsKey(type) ? ReportDateDealTypeList[type] : GetReportDateDealEntity(type);
-            double newTotalSeconds = 0, totoalSeconds = timeValue.TotalSeconds, totalIntervalSeconds = timeValue.TotalSeconds;
+            double newTotalSeconds = 0, totoalSeconds = timeValue.TotalSeconds, totalIntervalSeconds = entity.MinValue / GetValue(entity.TimeUnitType, TimeSpan.FromSeconds(1));
             NumberRoundingType numberRoundingType = entity.NumberRoundingType;
-            // A zero duration and the no-rounding setting both pass the seconds through unchanged.
+            // A zero interval (the rule's MinValue, in its unit) and the no-rounding setting both
+            // pass the seconds through unchanged.
             if (numberRoundingType == NumberRoundingType.None || totalIntervalSeconds == 0)
             {
                 newTotalSeconds = totoalSeconds;
@@ -262,9 +263,9 @@ namespace UI.Reports
                     var num3 = (num2 + 1) * totalIntervalSeconds;
                     var num4 = num2 * totalIntervalSeconds;
                     if (numberRoundingType == NumberRoundingType.RoundDown)
-                        newTotalSeconds = numFractional >= 0.5 ? num3 : num4;
+                        newTotalSeconds = num4;
                     else
-                        newTotalSeconds = numberRoundingType == NumberRoundingType.RoundUpward ? num3 : num4;
+                        newTotalSeconds = numberRoundingType == NumberRoundingType.RoundUpward || numFractional >= 0.5 ? num3 : num4;
                 }
             }
             // The explicit unit wins over the unit stored in the rule.
