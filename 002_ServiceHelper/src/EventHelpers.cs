@@ -38,8 +38,10 @@ public class EventHelpers
 
     public static byte[] onSendPhotoCallBack(string fileName)
     {
-        if (!GetSendPhotoCallBackEventIsNull)
-            return EventHelpers.sendPhotoCallBackEvent(fileName);
+        // Read once, so a handler removed on another thread is not invoked as null.
+        SendPhotoCallBackEventHandler handler = EventHelpers.sendPhotoCallBackEvent;
+        if (handler != null)
+            return handler(fileName);
         return null;
     }
 

@@ -108,20 +108,21 @@ namespace ServiceHelper
                     if (Last != string.Empty)
                     {
                         string FileNamepath = filepath + ThisEntry.Name;
-                        System.IO.FileStream StreamWriter = System.IO.File.Create(FileNamepath);
-                        int size = 0;
-                        byte[] data = new byte[1024 * 2];
-                        while (true)
+                        using (System.IO.FileStream StreamWriter = System.IO.File.Create(FileNamepath))
                         {
-                            size = ZipStreamIn.Read(data, 0, data.Length);
-                            if (size > 0)
+                            int size = 0;
+                            byte[] data = new byte[1024 * 2];
+                            while (true)
                             {
-                                StreamWriter.Write(data, 0, size);
+                                size = ZipStreamIn.Read(data, 0, data.Length);
+                                if (size > 0)
+                                {
+                                    StreamWriter.Write(data, 0, size);
+                                }
+                                else
+                                    break;
                             }
-                            else
-                                break;
                         }
-                        StreamWriter.Close();
                     }
                 }
                 ZipStreamIn.Close();
