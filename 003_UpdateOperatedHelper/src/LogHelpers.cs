@@ -167,7 +167,7 @@ namespace UpdateOperatedHelper
                 FileInfo fileInfo = new FileInfo(logsDirectory + msgType + fName + fileExtension);
                 // With the limits shown, a file of 8,385,536 bytes or more (8 MiB minus 3 KiB)
                 // moves writing to the next number.
-                if (fileInfo.Length + minNum >= fileSize)
+                if (fileInfo.Exists && fileInfo.Length + minNum >= fileSize)
                 {
                     // 新建文件
                     num++;
@@ -225,8 +225,7 @@ namespace UpdateOperatedHelper
                 {
                     methodName += parameter.ParameterType + " " + parameter.Name + ",";
                 }
-                // The result of Remove is discarded, so the trailing comma stays in the text.
-                methodName.Remove(methodName.Length - 2);
+                methodName = methodName.Remove(methodName.Length - 1);
             }
             methodName += ")     行号：" + traceInfo.GetFrame(2).GetFileLineNumber();
             return methodName;
@@ -299,27 +298,23 @@ namespace UpdateOperatedHelper
                     sContent.Append(string.Format("{0}\t{1}", DateTime.Now.ToString(@"HH:mm:ss.fffffff"), msg));
 
                     // 以读写方式创建打开文件流,文件不存在将创建新文件
-                    FileStream fs = new FileStream(GetLogsFile(msgType), FileMode.OpenOrCreate, FileAccess.Write);
-
-                    StreamWriter sw = new StreamWriter(fs);
-
-                    // 将定位设置到文件末尾
-                    sw.BaseStream.Seek(0, SeekOrigin.End);
-
-                    // 写入日志文本
-                    sw.WriteLine(sContent.ToString());
-
-                    // 加入尾部
-                    if (isLast)
+                    using (FileStream fs = new FileStream(GetLogsFile(msgType), FileMode.OpenOrCreate, FileAccess.Write))
+                    using (StreamWriter sw = new StreamWriter(fs))
                     {
-                        sw.Write("\r\n");
+                        // 将定位设置到文件末尾
+                        sw.BaseStream.Seek(0, SeekOrigin.End);
+
+                        // 写入日志文本
+                        sw.WriteLine(sContent.ToString());
+
+                        // 加入尾部
+                        if (isLast)
+                        {
+                            sw.Write("\r\n");
+                        }
+
+                        sw.Flush();
                     }
-
-                    sw.Flush();
-
-                    sw.Close();
-
-                    fs.Close();
 
                     // 释放内存
                     sContent = null;

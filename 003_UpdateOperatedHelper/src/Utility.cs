@@ -54,12 +54,13 @@ namespace UpdateOperatedHelper
         {
             try
             {
-                filePath = CheckFileExists(filePath);
-                if (string.IsNullOrWhiteSpace(filePath))
+                string existingPath = CheckFileExists(filePath);
+                if (string.IsNullOrWhiteSpace(existingPath))
                 {
                     LogHelpers.Exception("No has Txt File in " + filePath);
                     return false;
                 }
+                filePath = existingPath;
 
                 if (!CheckListStrHasData(strList))
                 {
@@ -67,7 +68,7 @@ namespace UpdateOperatedHelper
                    strList = new List<string> { "No Data!" };
                 }
 
-                string time = System.DateTime.Now.ToString("yyyy-MM:dd HH:mm:ss.fffffff");
+                string time = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fffffff");
                 string spaceTime = string.Empty;
                 // Indentation as wide as the time stamp lines up the parameter lines under the
                 // header.
@@ -86,18 +87,16 @@ namespace UpdateOperatedHelper
 
                 string destFileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, CommonConstString.NewParamFileName);
                 // 以读写方式创建打开文件流,文件不存在将创建新文件
-                FileStream fs = new FileStream(destFileName, FileMode.OpenOrCreate, FileAccess.Write);
-                StreamWriter sw = new StreamWriter(fs, Encoding.UTF8);
-                // 将定位设置到文件末尾
-                sw.BaseStream.Seek(0, SeekOrigin.End);
-                // 写入日志文本
-                sw.WriteLine(stringBuilder.ToString());
-                sw.Write("\r\n");
-                sw.Flush();
-                sw.Close();
-                fs.Close();
-                sw.Dispose();
-                fs.Dispose();
+                using (FileStream fs = new FileStream(destFileName, FileMode.OpenOrCreate, FileAccess.Write))
+                using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
+                {
+                    // 将定位设置到文件末尾
+                    sw.BaseStream.Seek(0, SeekOrigin.End);
+                    // 写入日志文本
+                    sw.WriteLine(stringBuilder.ToString());
+                    sw.Write("\r\n");
+                    sw.Flush();
+                }
 
                 // 按行读取并且删除 BAS 文件
                 if (System.IO.File.Exists(destFileName))
